@@ -24,6 +24,17 @@ namespace ZenlaTo
       m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
     }
 
+    public void Finalize()
+    {
+      if (m_ConnectionPoint == null)
+        return;
+      foreach (_IZenlanoEdgeEvents_SinkHelper helper in m_aEventSinkHelpers)
+        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+      m_aEventSinkHelpers.Clear();
+      Marshal.ReleaseComObject(m_ConnectionPoint);
+      m_ConnectionPoint = null;
+    }
+
     public void Dispose()
     {
       Finalize();
