@@ -85,10 +85,12 @@ namespace Edge1.Tests
         [Fact]
         public void LineWidth_AveragesAcrossTheLineAndOvercomesAThinStripe()
         {
-            //走査線の行だけにある明るい帯 (x=240～259): 片幅0では帯の端が最大点になる
-            TestImages.Fill(m_Image, (x, y) => y == 230 && x >= 240 && x < 260 ? 255 : TestImages.Step(x, y));
-            Assert.Equal(239.5, Execute());
-            m_Edge.LineWidth = 2;   //5行の平均で帯の差は 41 になり閾値 70 に届かない
+            //走査線の行だけにある明るい帯 (x=240～259) と、走査線より下の行だけにある段差 (x=300)
+            TestImages.Fill(m_Image, (x, y) => y == 230 ? (x >= 240 && x < 260 ? 255 : 50) : y > 230 ? TestImages.Step(x, y) : 50);
+            m_Edge.Thresh = 50;
+            m_Edge.EdgePoint = EDGE_POINT_TYPE.POINT_1ST;
+            Assert.Equal(239.5, Execute());   //片幅0: 帯の端
+            m_Edge.LineWidth = 2;   //228～232行の平均: 帯の差は 205/5=41、段差は 2*150/5=60
             Assert.Equal(299.5, Execute());
         }
 
