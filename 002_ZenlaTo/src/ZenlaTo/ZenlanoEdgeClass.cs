@@ -81,9 +81,6 @@ namespace ZenlaTo
         double diff = profile[i + 1] - profile[i];
         strength[i] = EdgeColor == EDGE_COLOR_TYPE.WHITE_TO_BLACK ? -diff
                     : EdgeColor == EDGE_COLOR_TYPE.BLACK_TO_WHITE ? diff : Math.Abs(diff);
-      }
-      for (int i = 0; i < strength.Length; i++)
-      {
         if (strength[i] < Thresh)
         {
           if (found >= 0 && EdgePoint == EDGE_POINT_TYPE.POINT_1ST)
