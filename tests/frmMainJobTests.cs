@@ -42,6 +42,17 @@ namespace Edge1.Tests
             typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_Form, new object[] { null, e });
         }
 
+        //ハンドラーが開くファイルダイアログを、ユーザーと同じくキャンセルで閉じる
+        private void CallAndCancelDialog(string handler)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.Cancel;
+                timer.Start();
+                Call(handler, EventArgs.Empty);
+            }
+        }
+
         private ZenlanoImage Image
         {
             get { return (ZenlanoImage)Field<AxZenlanoImage>("axZenlanoImage1").GetOcx(); }
@@ -97,6 +108,9 @@ namespace Edge1.Tests
 
             fileAccess.FilePath = colourPath;
             fileAccess.LoadBitmap(image.GetOcx());
+            //読込みダイアログをキャンセルしても、前に読み込んだファイルは読み直さない
+            Field<OpenFileDialog>("openFileDialog1").FileName = grayPath;
+            CallAndCancelDialog("btnLoadImage_Click");
             Assert.False(image.ImageType == FVXIMAGE_IMAGE_TYPE.FVXIMAGE_IMAGE_GRAY && image.BitPerPixel == 8);
         }
 
@@ -110,6 +124,9 @@ namespace Edge1.Tests
             fileAccess.FilePath = Path.Combine(m_strDir, "saved.bmp");
             fileAccess.SaveBitmap(Image);
             Image.ImageWidth = 10;   //空白の画像にしてから読み戻す
+            //保存ダイアログをキャンセルしても、前に保存したファイルは上書きしない
+            Field<SaveFileDialog>("saveFileDialog1").FileName = fileAccess.FilePath;
+            CallAndCancelDialog("btnSaveImage_Click");
             fileAccess.LoadBitmap(Image);
 
             Assert.Equal(640, Image.ImageWidth);

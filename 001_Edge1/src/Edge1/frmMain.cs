@@ -132,8 +132,8 @@ namespace Edge1
             openFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             openFileDialog1.DefaultExt = "*.bmp";
 
-            openFileDialog1.ShowDialog();
-            if (openFileDialog1.FileName.Length > 0)
+            if ((openFileDialog1.ShowDialog() == DialogResult.OK)
+                && (openFileDialog1.FileName.Length > 0))
             {
                 axZenlanoFileAccess1.FilePath = openFileDialog1.FileName;	//ファイルパス指定
                 //指定パスのファイル名より、bitmap画像を読込みます。
@@ -169,8 +169,8 @@ namespace Edge1
             saveFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             saveFileDialog1.DefaultExt = "*.bmp";
 
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName.Length > 0)
+            if ((saveFileDialog1.ShowDialog() == DialogResult.OK)
+                && (saveFileDialog1.FileName.Length > 0))
             {
                 axZenlanoFileAccess1.FilePath = saveFileDialog1.FileName;	//ファイルパス指定
                 //指定パスのファイル名からbitmap画像を保存します。
