@@ -42,10 +42,10 @@ namespace Edge1.Tests
             typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_Form, new object[] { null, e });
         }
 
-        //ハンドラーが開くファイルダイアログを、ユーザーと同じくキャンセルで閉じる
+        //ハンドラーが開くファイルダイアログを、ユーザーと同じくキャンセルで閉じる (Mono のダイアログはサムネイル作成中に閉じると止まるため、1秒待つ)
         private void CallAndCancelDialog(string handler)
         {
-            using (Timer timer = new Timer { Interval = 200 })
+            using (Timer timer = new Timer { Interval = 1000 })
             {
                 timer.Tick += (s, e) => Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.Cancel;
                 timer.Start();
