@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace ZenlaTo
 {
   [Guid("B344DEAD-9E13-11D5-8E38-00024404787B")]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IZenlanoEdge
   {

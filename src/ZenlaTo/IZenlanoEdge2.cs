@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace ZenlaTo
 {
   [Guid("FF80C326-F538-11D5-8E38-00024404787B")]
-  [TypeLibType(4160)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IZenlanoEdge2 : IZenlanoEdge
   {
