@@ -14,10 +14,8 @@ namespace ZenlaTo
 
     private void Init()
     {
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-      Guid riid = new Guid(new byte[]{(byte)0x2,(byte)0xb0,(byte)0x2f,(byte)0xe7,(byte)0x1d,(byte)0x9e,(byte)0xd5,(byte)0x11,(byte)0x8e,(byte)0x38,(byte)0x0,(byte)0x2,(byte)0x44,(byte)0x4,(byte)0x78,(byte)0x7b});
-      m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tmp);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+      Guid riid = new Guid(new byte[]{0x2,0xb0,0x2f,0xe7,0x1d,0x9e,0xd5,0x11,0x8e,0x38,0x0,0x2,0x44,0x4,0x78,0x7b});
+      m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
       m_aEventSinkHelpers = new ArrayList();
     }
 
